@@ -7,7 +7,7 @@ public class CaseInfo
     {
 
     }
-    public CaseInfo(string CaseImg, string ViewName, string CaseKeyImg, PickCaseCollection PickCaseCollection, bool OwnKnife, string caseHash, string keyHash)
+    public CaseInfo(string CaseImg, string ViewName, string CaseKeyImg, PickCaseCollection PickCaseCollection, bool OwnKnife, string caseHash, string keyHash = null)
     {
         this.CaseImg = CaseImg;
         this.ViewName = ViewName;

@@ -285,9 +285,9 @@ public class ContractsController : PageController
 
             //UI filtered
             HashSet<string> availableCaseNames = new HashSet<string>();
-            foreach (WeaponOwn own in ListBottom)
+            foreach (WeaponOwn bottomOwn in ListBottom)
             {
-                WeaponInfo wInfo = SQLiteManager.Weapons[own.PointerLocal];
+                WeaponInfo wInfo = SQLiteManager.Weapons[bottomOwn.PointerLocal];
                 availableCaseNames.Add(wInfo.CaseName);
             }
 

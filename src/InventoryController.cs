@@ -373,7 +373,7 @@ public class InventoryController : PageController
                 else
                 {
                     SmallWeapons[i].transform.FindChild("Text").GetComponent<TextMesh>().text = (filteredWeapons[c].StatTrack ? "ST™ " : string.Empty) + weaponRef.Name + "\n" + weaponRef.Family;
-                    SmallWeapons[i].transform.FindChild("TextUp").GetComponent<TextMesh>().text = Data.ExteriorQualities[filteredWeapons[c].ExteriorQuality];
+                    SmallWeapons[i].transform.FindChild("TextUp").GetComponent<TextMesh>().text = Data.ExteriorQualities[(int)filteredWeapons[c].ExteriorQuality];
                 }
 
                 // In JACKPOT_NEW mode the tile shows the gold value the item would exchange for,
@@ -440,7 +440,7 @@ public class InventoryController : PageController
                     SmallWeapons[i].transform.FindChild("Text").GetComponent<TextMesh>().text = weaponRef.Name + "\n" + weaponRef.Family;
                     // Withdrawn items are always granted as Field-Tested without StatTrack, so
                     // every tile shows that exterior.
-                    SmallWeapons[i].transform.FindChild("TextUp").GetComponent<TextMesh>().text = Data.ExteriorQualities[(int)ExteriorQualityEnum.Field_Tested];
+                    SmallWeapons[i].transform.FindChild("TextUp").GetComponent<TextMesh>().text = Data.ExteriorQualities[(int)EWeaponExteriorQuality.FIELD_TESTEED];
                 }
 
 
@@ -968,7 +968,7 @@ public class InventoryController : PageController
         {
             // Each granted item is set to Field-Tested without StatTrack, which matches what the
             // tiles showed.
-            w.ExteriorQuality = (int) ExteriorQualityEnum.Field_Tested;
+            w.ExteriorQuality = (int) EWeaponExteriorQuality.FIELD_TESTEED;
             w.StatTrack = false;
             SQLiteManager.AppendWeapon(w, false);
         }
@@ -1019,7 +1019,7 @@ public class InventoryController : PageController
         }
         else
         {
-            GOModalInfoTxt.GetComponent<TextMesh>().text = string.Format("Type: {0}\nExterior: {1}\nDrop date: {2}\nPrice: {3}", Data.WeaponTypes[weaponRef.Type], Data.ExteriorQualities[inspectingWeapon.ExteriorQuality], inspectingWeapon.DropTime.ToString("yyy-MM-d"), inspectingWeapon.Price > 0 ? Helper.ToPriceString(inspectingWeapon.Price) + " $" : "lack in market");
+            GOModalInfoTxt.GetComponent<TextMesh>().text = string.Format("Type: {0}\nExterior: {1}\nDrop date: {2}\nPrice: {3}", Data.WeaponTypes[weaponRef.Type], Data.ExteriorQualities[(int)inspectingWeapon.ExteriorQuality], inspectingWeapon.DropTime.ToString("yyy-MM-d"), inspectingWeapon.Price > 0 ? Helper.ToPriceString(inspectingWeapon.Price) + " $" : "lack in market");
         }
 
         // The grid is redrawn so that a newly fetched price also shows on the tile.

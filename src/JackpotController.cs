@@ -4,9 +4,6 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using Assets.Scripts.PageControllers;
-using Assets.Scripts.Common;
-using Assets.Scripts.Common.DbEntities;
 
 public class JackpotController : PageController
 {

@@ -1,4 +1,3 @@
-using Assets.LorsaVex._Others.Sources;
 using DG.Tweening;
 using System.Collections;
 using UnityEngine;

@@ -161,7 +161,7 @@ public class JackpotRandomizer {
         var priceManager = JackpotController.priceManager;
         // This range has no fallback, unlike the tier ranges below, so it must not be empty.
         RangeInfo range = priceManager.GetRangeMinimalWear(EPricesRange.RANGE_5_TO_10);
-        list.Add(SQLiteManager.WeaponsSortedMinimalWear[UnityEngine.Random.Range(range.Start, range.Stop)]);
+        list.Add(SQLiteManager.WeaponsSortedMinimalWear[UnityEngine.Random.Range(range.Start, range.Stop + 1)]);
 
         for(int i=0;i<weaponCount-1;i++) {
             RangeInfo r = new RangeInfo();
@@ -208,9 +208,9 @@ public class JackpotRandomizer {
                             r = priceManager.GetRangeMinimalWearAsHighest();
                     break;
             }
-            // The integer Random.Range excludes its upper bound, so the item at r.Stop is picked
-            // only when Start equals Stop.
-            var itemm = SQLiteManager.WeaponsSortedMinimalWear[UnityEngine.Random.Range(r.Start, r.Stop)];
+            // The integer Random.Range excludes its upper bound, so Stop + 1 lets the item at
+            // r.Stop be picked too.
+            var itemm = SQLiteManager.WeaponsSortedMinimalWear[UnityEngine.Random.Range(r.Start, r.Stop + 1)];
             list.Add(itemm);
         }
         return list;

@@ -1,4 +1,3 @@
-using Assets.LorsaVex.Main_NetworkWithOwnMoney.Sources.Tools;
 using System;
 using System.Collections;
 using System.Threading;

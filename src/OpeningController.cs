@@ -386,7 +386,7 @@ public class OpeningController : PageController
                 SmallWeapons[wIndex].transform.FindChild("Text").transform.localScale = CaseSelectionController.Instance.CurrentPickCaseCollection == PickCaseCollection.CAPSULES ? new Vector3(0.038f, 0.042f, 1f) : new Vector3(0.045f, 0.045f, 1f);
             }
             // Add a special kind of knife
-            else if (!knifeAdded && CaseSelectionController.Instance.CurrentPickCaseCollection == PickCaseCollection.STANDARD)
+            else if (!knifeAdded && CaseSelectionController.Instance.CurrentPickCaseCollection == PickCaseCollection.CASES)
             {
                 SmallWeapons[wIndex].SetActive(true);
 
@@ -569,7 +569,7 @@ public class OpeningController : PageController
 
         // Only STANDARD cases show both prices. CAPSULES show only the case price, and other kinds
         // show no prices.
-        if (withCurrentCase.PickCaseCollection == PickCaseCollection.STANDARD)
+        if (withCurrentCase.PickCaseCollection == PickCaseCollection.CASES)
         {
             if (withCurrentCase.PriceCase.HasValue)
             {

@@ -86,9 +86,8 @@ public class Randomizer
 					qualityRandomed++;
 			}
 
-			// The upper bound is exclusive, so the last item of a quality block is never picked
-			// unless the block has one item.
-			weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed), v.FindLastIndex(w => w.Quality == qualityRandomed))]);
+			// The upper bound is exclusive, so it is one past the last item of the quality block.
+			weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed), v.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
 		}
 
 		else if(p == PickCaseCollection.CAPSULES)
@@ -117,7 +116,7 @@ public class Randomizer
 			}
 
 			weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed),
-				v.FindLastIndex(w => w.Quality == qualityRandomed))]);
+				v.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
 		}
 
 		else // cases - if we set quality to rare special use list from k slot
@@ -125,14 +124,14 @@ public class Randomizer
 			if (qualityRandomed == 6)
 			{
 				if (firstKnifePointer != -1)
-					weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(firstKnifePointer, v.Count - 1)]);
+					weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(firstKnifePointer, v.Count)]);
 				else // nie wylosowiles skrzynki ze specjalnym przedmiotem, daj default specjal
 					weaponWon = Helper.MakeClone(Data.Weapons[
 						UnityEngine.Random.Range(
 							Data.Weapons.FindIndex(
 								wLocal => wLocal.Quality == 6 && wLocal.CaseName.Equals("_HardcodedKnives")), 
 							Data.Weapons.FindLastIndex(
-								wLocal => wLocal.Quality == 6 && wLocal.CaseName.Equals("_HardcodedKnives"))
+								wLocal => wLocal.Quality == 6 && wLocal.CaseName.Equals("_HardcodedKnives")) + 1
 						)]);
 				
 				// The knife sprite is loaded before the strip is filled, which uses it through
@@ -147,7 +146,7 @@ public class Randomizer
 				// After stepping down, a quality below 2 leaves weaponWon unchanged from the value
 				// passed in.
 				if(qualityRandomed >= 2) // ochrona przed wylosowaniem czego innego niż na przykład Legendary Eagle Knife czy Rare Special Item
-					weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed), v.FindLastIndex(w => w.Quality == qualityRandomed))]);
+					weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed), v.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
 			}
 		}
 
@@ -194,7 +193,7 @@ public class Randomizer
 					if (randIntQual == 6)
 					{
 						if (firstKnifePointer != -1)
-							ww = v[UnityEngine.Random.Range(firstKnifePointer, v.Count - 1)];
+							ww = v[UnityEngine.Random.Range(firstKnifePointer, v.Count)];
 						else
 						{
 							// nie wylosowiles skrzynki ze specjalnym przedmiotem, daj default specjal
@@ -203,7 +202,7 @@ public class Randomizer
 									Data.Weapons.FindIndex(
 									                wLocal => wLocal.Quality == 6 && wLocal.CaseName.Equals("_HardcodedKnives")),
 									      Data.Weapons.FindLastIndex(
-									                wLocal => wLocal.Quality == 6 && wLocal.CaseName.Equals("_HardcodedKnives"))
+									                wLocal => wLocal.Quality == 6 && wLocal.CaseName.Equals("_HardcodedKnives")) + 1
 								)];
 						}
 					}
@@ -222,7 +221,7 @@ public class Randomizer
 						ww = v[
 							UnityEngine.Random.Range(
 								m[randIntQual, 0],
-								m[randIntQual, 1])
+								m[randIntQual, 1] + 1)
 						];
 					}
 				}
@@ -238,12 +237,12 @@ public class Randomizer
 					}
 
 					if (m[randIntQual, 0] == -1)
-						ww = v[UnityEngine.Random.Range(0, v.Count - 1)];
+						ww = v[UnityEngine.Random.Range(0, v.Count)];
 					else
 						ww = v[
 							UnityEngine.Random.Range(
 								m[randIntQual, 0],
-								m[randIntQual, 1])
+								m[randIntQual, 1] + 1)
 						];
 				}
 				else // collection
@@ -259,7 +258,7 @@ public class Randomizer
 					ww = v[
 						UnityEngine.Random.Range(
 							m[randIntQual, 0],
-							m[randIntQual, 1])
+							m[randIntQual, 1] + 1)
 					];
 				}
 
