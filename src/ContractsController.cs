@@ -66,6 +66,7 @@ public class ContractsController : PageController
 
         initTouchHandler();
         getObjectsRef();//get ref
+        SecondScreen.SetActive(false);
         GOPageObject.SetActive(false);
     }
 	

@@ -68,7 +68,6 @@ namespace GoogleMobileAds.Api
 		{
 			Debug.Log("[Ads] banner shows");
 			if (OnAdOpening != null) OnAdOpening(this, EventArgs.Empty);
-			if (OnAdClosed != null) OnAdClosed(this, EventArgs.Empty);
 		}
 	}
 
