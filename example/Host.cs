@@ -26,8 +26,16 @@ public static class Host
     {
         var found = new List<GameObject>();
         foreach (var c in UnityEngine.Object.FindObjectsOfType<BoxCollider2D>())
-            if (c.name == name) found.Add(c.gameObject);
+            if (c.name == name && OnScreen(c)) found.Add(c.gameObject);
         return found;
+    }
+
+    /// <summary>Active and inside the main camera's view.</summary>
+    public static bool OnScreen(Component c)
+    {
+        Camera camera = Camera.main;
+        Vector3 d = c.transform.position - camera.transform.position;
+        return Math.Abs(d.x) <= camera.orthographicSize * camera.aspect && Math.Abs(d.y) <= camera.orthographicSize;
     }
 
     /// <summary>A finger down and up on the n-th (from 1) showing object of that name; false
@@ -54,11 +62,12 @@ public static class Host
     {
         var text = new StringBuilder();
         foreach (var t in UnityEngine.Object.FindObjectsOfType<TextMesh>())
-            if (!string.IsNullOrEmpty(t.text))
+            if (!string.IsNullOrEmpty(t.text) && OnScreen(t))
                 text.AppendLine("  " + t.name + ": " + t.text.Replace("\n", " / "));
         var counts = new Dictionary<string, int>();
         foreach (var c in UnityEngine.Object.FindObjectsOfType<BoxCollider2D>())
-            counts[c.name] = counts.ContainsKey(c.name) ? counts[c.name] + 1 : 1;
+            if (OnScreen(c))
+                counts[c.name] = counts.ContainsKey(c.name) ? counts[c.name] + 1 : 1;
         var buttons = new List<string>();
         foreach (var pair in counts)
             buttons.Add(pair.Value > 1 ? pair.Key + " x" + pair.Value : pair.Key);

@@ -4,8 +4,9 @@
 # at it. Commands come from standard input (see example/Program.cs); end them with quit or Ctrl+D.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-dotnet build example/Example.csproj -nologo -v q -clp:ErrorsOnly >&2
-dotnet build stubs/Market/Market.csproj -nologo -v q -clp:ErrorsOnly >&2
+for project in example/Example.csproj stubs/Market/Market.csproj; do
+  out=$(dotnet build "$project" -nologo -v q 2>&1) || { echo "$out" >&2; exit 1; }
+done
 log=$(mktemp)
 dotnet stubs/Market/bin/Debug/net10.0/Market.dll 0 src/prices.txt >"$log" 2>&1 &
 market=$!
