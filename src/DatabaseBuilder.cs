@@ -67,8 +67,8 @@ public static class DatabaseBuilder
 	}
 
 	/// <summary>
-	/// Each price is the median of the name's listings; for an even count the lower of the two
-	/// middle listings. A name with no listing keeps its price from Data (-1, or the sticker's
+	/// Each price is the median of the name's listings (for an even count the mean of the two
+	/// middle listings), as the market answers it. A name with no listing keeps its price from Data (-1, or the sticker's
 	/// reference price).
 	/// </summary>
 	private static void setPrices(List<WeaponInfo> weapons, Dictionary<string, List<float>> prices)
@@ -98,7 +98,8 @@ public static class DatabaseBuilder
 	private static float median(List<float> listings)
 	{
 		listings.Sort();
-		return listings[(listings.Count - 1) / 2];
+		int middle = listings.Count / 2;
+		return listings.Count % 2 == 1 ? listings[middle] : (listings[middle - 1] + listings[middle]) / 2;
 	}
 
 	/// <summary>
