@@ -367,7 +367,7 @@ public class OpeningController : PageController
 
         SpritePackManager.GetInstance().LoadOpeningWeapons(ChosenCase);
 
-        // Items of quality 6 are left out of the normal list. For STANDARD cases one rare slot is
+        // Items of quality 6 are left out of the normal list. For CASES one rare slot is
         // added after the sorted items.
         var currentWeapons = Data.Weapons.FindAll(w => w.CaseName.Equals(ChosenCase) && !w.Quality.Equals(6));
         loadedWeapons = currentWeapons.Count;
@@ -567,7 +567,7 @@ public class OpeningController : PageController
             GOSelectCase.transform.FindChild("Name").GetComponent<TextMesh>().text = "Choosen Case\n" + Data.Cases.Find(c => c.CaseImg.Equals(ChosenCase)).ViewName.Replace('\n', ' ');
         }
 
-        // Only STANDARD cases show both prices. CAPSULES show only the case price, and other kinds
+        // Only CASES show both prices. CAPSULES show only the case price, and other kinds
         // show no prices.
         if (withCurrentCase.PickCaseCollection == PickCaseCollection.CASES)
         {
