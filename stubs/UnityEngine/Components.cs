@@ -55,8 +55,6 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public bool enabled = true;
-        public int sortingOrder;
     }
 
     public class SpriteRenderer : Renderer
@@ -69,8 +67,6 @@ namespace UnityEngine
     {
         public string text = string.Empty;
         public Color color = Color.white;
-        public int fontSize;
-        public float characterSize = 1f;
     }
 
     public class Collider2D : Behaviour
@@ -95,14 +91,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f;
 
         public void PlayOneShot(AudioClip sound, float volumeScale = 1f)
         {
             Debug.Log("[sound] " + (sound != null ? sound.name : "(none)"));
         }
-
-        public void Play() { PlayOneShot(clip); }
     }
 
     /// <summary>Screen and world coordinates are the same: there is no renderer.</summary>
@@ -127,7 +120,6 @@ namespace UnityEngine
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
-        public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
     }
 
     public static class Resources

@@ -169,14 +169,6 @@ namespace UnityEngine
             return coroutine;
         }
 
-        public Coroutine StartCoroutine(IEnumerator routine)
-        {
-            var coroutine = new Coroutine { name = string.Empty, routine = routine, owner = this };
-            coroutines.Add(coroutine);
-            Engine.step(coroutine);
-            return coroutine;
-        }
-
         public void StopCoroutine(string methodName)
         {
             foreach (var c in coroutines.ToArray())
@@ -187,17 +179,10 @@ namespace UnityEngine
                 }
         }
 
-        public void StopAllCoroutines()
-        {
-            foreach (var c in coroutines) c.stopped = true;
-            coroutines.Clear();
-        }
-
         public void Invoke(string methodName, float time) { Engine.schedule(this, methodName, time, -1f); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.schedule(this, methodName, time, repeatRate); }
         public void CancelInvoke(string methodName) { Engine.cancel(this, methodName); }
         public void CancelInvoke() { Engine.cancel(this, null); }
-        public bool IsInvoking(string methodName) { return Engine.isInvoking(this, methodName); }
     }
 
     /// <summary>
@@ -248,18 +233,10 @@ namespace UnityEngine
             get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
         }
 
-        public Vector3 eulerAngles
-        {
-            get { return parentTransform == null ? localEulerAngles : parentTransform.eulerAngles + localEulerAngles; }
-        }
-
         public void Rotate(Vector3 eulers)
         {
             localEulerAngles = new Vector3((localEulerAngles.x + eulers.x) % 360f, (localEulerAngles.y + eulers.y) % 360f, (localEulerAngles.z + eulers.z) % 360f);
         }
-
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
 
         /// <summary>The direct child of that name, or null.</summary>
         public Transform FindChild(string childName)
@@ -268,8 +245,6 @@ namespace UnityEngine
                 if (child.name == childName) return child;
             return null;
         }
-
-        public Transform Find(string childName) { return FindChild(childName); }
 
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
     }

@@ -165,10 +165,5 @@ namespace UnityEngine
         {
             invocations.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
         }
-
-        internal static bool isInvoking(MonoBehaviour owner, string method)
-        {
-            return invocations.Exists(i => i.owner == owner && i.method == method);
-        }
     }
 }

@@ -72,12 +72,11 @@ namespace UnityEngine
     }
 
     /// <summary>Reads jar:file://A!/B and file:// URLs from disk at once; anything else gives no
-    /// bytes, an error and a blank texture.</summary>
+    /// bytes; the texture is always a blank placeholder.</summary>
     public class WWW
     {
         public WWW(string url)
         {
-            this.url = url;
             string path = null;
             if (url != null && url.StartsWith("jar:file://"))
             {
@@ -90,23 +89,16 @@ namespace UnityEngine
 
             if (path != null && File.Exists(path))
                 bytes = File.ReadAllBytes(path);
-            else
-                error = "Cannot read " + url;
         }
 
-        public string url { get; private set; }
         public bool isDone { get { return true; } }
         public byte[] bytes { get; private set; }
-        public string error { get; private set; }
-        public string text { get { return bytes == null ? string.Empty : System.Text.Encoding.UTF8.GetString(bytes); } }
         public Texture2D texture { get { return new Texture2D(64, 64) { name = "placeholder" }; } }
     }
 
     public static class Debug
     {
         public static void Log(object message) { Engine.print(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Log(message); }
-        public static void LogError(object message) { Log(message); }
         public static void LogException(Exception exception) { Engine.print(exception.ToString()); }
     }
 
