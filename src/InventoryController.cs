@@ -229,6 +229,9 @@ public class InventoryController : PageController
             _GOTypeWithdraw.SetActive(false);
             ForJackpotNewWithdraw.SetActive(false);
 
+            jackpotStates.Clear();
+            jackpotStatsListWithdraw.Clear();
+
             GOPageObject.SetActive(false);
             InventoryMode = EInventoryMode.INVENTORY;
 
@@ -832,7 +835,8 @@ public class InventoryController : PageController
 
                 gotResponse = false;
 
-                var request = new PriceHttpRequest(weaponStored.Name, weaponStored.Family, inspectingWeapon.ExteriorQuality, inspectingWeapon.StatTrack);
+                // Stickers (type 7) are priced by name only, as the opening asks for them.
+                var request = weaponStored.Type == 7 ? new PriceHttpRequest(weaponStored.Name, true) : new PriceHttpRequest(weaponStored.Name, weaponStored.Family, inspectingWeapon.ExteriorQuality, inspectingWeapon.StatTrack);
                 request.Request((price, weaponOwn) =>
                 {
                     // A price from the online lookup is stored and flagged accordingly.

@@ -564,6 +564,7 @@ public class JackpotController : PageController
         setTiltJackpotCircle(0);
         refreshWeaponsView();
         botNicknames.Clear();
+        botImagesNumber.Clear();
         bots.Clear();
         InventoryController.Instance.jackpotStates.Clear();
         InventoryController.Instance.jackpotStatsList.Clear();

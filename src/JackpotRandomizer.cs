@@ -45,6 +45,7 @@ public class JackpotRandomizer {
 
         for (int i = 0; i < 6; i++) {
             float minChance = 1, maxChance = 0;
+            averages[i] = 0;
             for (int j = 0; j < testCount; j++) {
                 for (int k = 0; k < 4; k++) {
                     averages[i] += testJoin(false, pools[i]);

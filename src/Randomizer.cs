@@ -101,7 +101,7 @@ public class Randomizer
 			}
 				
 			// Capsules reuse the case table without +2, so qualities 0..4 are clamped into
-			// [min,max] below.
+			// [min,max] below, then stepped down to a quality the capsule holds.
 			qualityRandomed = getIndexByRange(UnityEngine.Random.Range(1, 1000), PickCaseCollection.CASES);// dodatkowe dla kapsulek
 			
 			if (qualityRandomed > max) 
@@ -114,6 +114,9 @@ public class Randomizer
 				while (qualityRandomed < min)
 					qualityRandomed++;
 			}
+
+			while (v.Find(w => w.Quality == qualityRandomed) == null)
+				qualityRandomed--;
 
 			weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed),
 				v.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);

@@ -135,7 +135,7 @@ public class StatsManager
         {
             SocialManager.Instance.UnlockAchievement("ACHIEVEMENT_ID_LUCKY_TIME_EXPERT", null);
         }
-        if (weapon.GetDefinition().Name.Equals("Revolver"))
+        if (weapon.GetDefinition().Name.Equals("R8 Revolver"))
         {
             SocialManager.Instance.UnlockAchievement("ACHIEVEMENT_ID_REVOLUTION", null);
         }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -209,6 +210,16 @@ public partial class GameTests
         Tap("BtnInventoryOrder");
         Tap("btnBackInventory");
         Assert.True(Shows("BtnMainInventory"));
+
+        // A sticker's price is asked by its name alone.
+        WeaponOwn sticker = SQLiteManager.AppendWeapon(SQLiteManager.Weapons.Find(x => x.Name == "Aces High"));
+        Tap("BtnMainInventory");
+        Tap("SmallWeaponInventory", 1);
+        market = MarketMark();
+        Tap("btnInventoryPrice");
+        Reply(() => MarketSince(market).Any(l => l.StartsWith("Aces High -> {\"success\":true")) && sticker.Price == MarketPrice("Aces High").Value);
+        Tap("btnInventoryRemove");
+        Tap("btnBackInventory");
     }
 
     [Fact]
@@ -351,7 +362,11 @@ public partial class GameTests
             Assert.Equal(owned - 5, SQLiteManager.WeaponsOwn.Count);
             Assert.DoesNotContain(SQLiteManager.WeaponsOwn, o => stake.Any(s => s.UID == o.UID));
         }
+        // The round's bots give back their images, so later rounds find free ones.
+        var images = (HashSet<int>)typeof(JackpotController).GetField("botImagesNumber", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(JackpotController.Instance);
+        Assert.NotEmpty(images);
         Tap("btnJackpotFinish");
+        Assert.Empty(images);
         Assert.True(Shows("BtnMainJackpot"));
     }
 
@@ -400,6 +415,10 @@ public partial class GameTests
         Assert.Same(cheap, got.GetDefinition());
         Assert.Equal(EWeaponExteriorQuality.FIELD_TESTEED, got.ExteriorQuality);
         Assert.False(got.StatTrack);
+        // The withdrawn items leave no selection behind.
+        Tap("btnJ2AddGold");
+        Assert.Equal("Selected 0 items\nSum: 0 gold", Text("LabelJackpotNew"));
+        Tap("btnBackInventory");
 
         Tap("btnJ2Play");
         Assert.Equal(gold.ToString(), Text("PlayBalance"));
@@ -501,11 +520,15 @@ public partial class GameTests
     {
         int mark = Mark();
         JackpotRandomizer.test();
-        var with = Since(mark).Select(l => Regex.Match(l,
-            @"^With player pool: (\d+)\$ -> \[Avg totalPool ([\d.]+); Avg chance ([\d.]+)% \[min: ([\d.]+)%; max: ([\d.]+)%\]\]$"))
+        Func<string, List<double[]>> parse = label => Since(mark).Select(l => Regex.Match(l,
+            "^" + label + @" player pool: (\d+)\$ -> \[Avg totalPool ([\d.]+); Avg chance ([\d.]+)% \[min: ([\d.]+)%; max: ([\d.]+)%\]\]$"))
             .Where(m => m.Success).Select(m => m.Groups.Cast<Group>().Skip(1).Select(g => double.Parse(g.Value)).ToArray()).ToList();
+        var with = parse("With");
+        var without = parse("WithOUT");
         Assert.Equal(new double[] { 15, 30, 70, 200, 400, 900 }, with.Select(v => v[0]));
-        Assert.Equal(6, Since(mark).Count(l => l.StartsWith("WithOUT player pool: ")));
+        Assert.Equal(6, without.Count);
+        // Without the player the bots draw alike whatever the pool: each average is theirs alone.
+        Assert.InRange(without.Max(v => v[1]) / without.Min(v => v[1]), 1, 1.5);
         for (int i = 0; i < 6; i++)
         {
             double[] v = with[i];

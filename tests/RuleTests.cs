@@ -72,6 +72,10 @@ public partial class GameTests
         Assert.All(d, x => Assert.Equal("DreamHack 2014 Legends _Holo_Foil_", x.won.CaseName));
         Assert.All(d, x => Assert.Equal(4, x.won.ExteriorQuality));
         Assert.All(d, x => Assert.False(x.statTrak));
+        // One without the drawn quality steps down to one it holds.
+        d = Draw(PickCaseCollection.CAPSULES, "Team Roles Capsule", 300, true);
+        Assert.All(d, x => Assert.Equal("Team Roles Capsule", x.won.CaseName));
+        Assert.All(d, x => Assert.Contains(x.won.Quality, new[] { 2, 4 }));
     }
 
     [Fact]
@@ -350,11 +354,13 @@ public partial class GameTests
         StatsManager.OnDrawedWeapon(Owned(w => w.Name == "AWP"), none);
         StatsManager.OnDrawedWeapon(Owned(w => w.Name == "M4A4"), none);
         StatsManager.OnDrawedWeapon(Owned(w => w.Name == "AK-47"), none);
+        StatsManager.OnDrawedWeapon(Owned(w => w.Name == "R8 Revolver"), none);
         foreach (string a in new[] { "FOUND_ALL_STANDARD_KNIVES", "SNIPER_FAN", "M4_FAN", "AK_FAN" })
             Assert.Contains(Since(mark), l => l.StartsWith("[PlayGames] increment ACHIEVEMENT_ID_" + a + " +1"));
         Assert.Contains("[PlayGames] score LEADERBOARD_ID_KNIFE_COLLECTORS 1", Since(mark));
         Assert.Equal(1, Count(0, "[PlayGames] progress ACHIEVEMENT_ID_BUTTERFLY 100"));
         Assert.Equal(1, Count(0, "[PlayGames] progress ACHIEVEMENT_ID_FOUND_FIRST_KNIFE 100"));
+        Assert.Equal(1, Count(0, "[PlayGames] progress ACHIEVEMENT_ID_REVOLUTION 100"));
 
         s.JackpotPlayed = 98;
         StatsManager.OnPlayerPlayedJackpot(true);
