@@ -24,8 +24,8 @@ public static class Helper {
     }
 
     public static void SetButtonAlpha(this GameObject g, float alpha){
-        g.GetComponent<SpriteRenderer>().SetSpriteRendererAlpha(alpha);
-        g.GetComponentInChildren<SpriteRenderer>().SetSpriteRendererAlpha(alpha);
+        foreach (SpriteRenderer sr in g.GetComponentsInChildren<SpriteRenderer>())
+            sr.SetSpriteRendererAlpha(alpha);
     }
 
     public static void SetSpriteRendererAlpha(this SpriteRenderer sr, float alpha) {

@@ -488,7 +488,7 @@ public class ContractsController : PageController
         (g.transform.FindChild("Quality")).GetComponent<SpriteRenderer>().color = 
             Data.QualityColors[w.Quality];//Quality
         (g.transform.FindChild("Text")).GetComponent<TextMesh>().text = 
-            (w.StatTrack ? "ST™ " : String.Empty) + w.Name + "\n" + w.Family;//Text
+            (own.StatTrack ? "ST™ " : String.Empty) + w.Name + "\n" + w.Family;//Text
         (g.transform.FindChild("TextUp")).GetComponent<TextMesh>().text = 
             Data.ExteriorQualities[(int)own.ExteriorQuality];//TextUp
         (g.transform.FindChild("TextPrice")).GetComponent<TextMesh>().text = 

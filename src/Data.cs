@@ -269,7 +269,7 @@ public class Data {
 		target.Add(new WeaponInfo("The Chop Shop Collection","Glock-18","Twilight Galaxy",4,2,"chopShop_0"));
 		target.Add(new WeaponInfo("The Chop Shop Collection","M4A1-S","Hot Rod",4,3,"chopShop_1"));
 		target.Add(new WeaponInfo("The Chop Shop Collection","SG 553","Bulldozer",3,3,"chopShop_2"));
-		target.Add(new WeaponInfo("The Chop Shop Collection","Dual Berettas","Duetarget",3,2,"chopShop_3"));
+		target.Add(new WeaponInfo("The Chop Shop Collection","Dual Berettas","Duelist",3,2,"chopShop_3"));
 		target.Add(new WeaponInfo("The Chop Shop Collection","MAC-10","Fade",2,5,"chopShop_4"));
 		target.Add(new WeaponInfo("The Chop Shop Collection","P250","Whiteout",2,2,"chopShop_5"));
 		target.Add(new WeaponInfo("The Chop Shop Collection","MP7","Full Stop",2,5,"chopShop_6"));

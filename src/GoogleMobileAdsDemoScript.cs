@@ -74,7 +74,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         // Register for ad events.
         bannerView.OnAdLoaded += HandleAdLoaded;
         bannerView.OnAdFailedToLoad += HandleAdFailedToLoad;
-        bannerView.OnAdLoaded += HandleAdOpened;
+        bannerView.OnAdOpening += HandleAdOpened;
         bannerView.OnAdClosed += HandleAdClosed;
         bannerView.OnAdLeavingApplication += HandleAdLeftApplication;
 
@@ -91,7 +91,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         string adUnitId = "ca-app-pub-0000000000000000/1111111111";
 #endif
 
-        // Create an interstitial.
+        // Create an interstitial, in place of the one from the last cycle.
+        if (interstitial != null)
+            interstitial.Destroy();
         interstitial = new InterstitialAd(adUnitId);
 
         // Register for ad events.
@@ -195,6 +197,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 
     public void HandleInterstitialFailedToLoad(object sender, AdFailedToLoadEventArgs args)
     {
+        Invoke("GetInterstitial", 130f);
         print("HandleInterstitialFailedToLoad event received with message: "
                             + args.Message);
     }

@@ -680,7 +680,7 @@ public class InventoryController : PageController
             filterQuality = type;
             if (InventoryMode == EInventoryMode.JACKPOT_NEW_WITHDRAW)
             {
-                RefreshInventoryFilteredDataWithdraw();
+                RefreshInventoryFilteredDataWithdraw(true);
                 RefreshInventoryViewWithdraw(0);
             }
             else
@@ -870,6 +870,8 @@ public class InventoryController : PageController
                 // s, and then hides.
                 Action dotween = delegate
                 {
+                    // A notice already running keeps its own base scale.
+                    if (GOInternetNotAvailable.activeSelf) return;
                     GOInternetNotAvailable.SetActive(true);
                     Vector3 tmpScale = GOInternetNotAvailable.transform.localScale;
                     GOInternetNotAvailable.transform.DOScale(tmpScale * 1.5f, 0.25f).OnComplete(() =>
@@ -927,7 +929,9 @@ public class InventoryController : PageController
         GOFade.SetActive(false);
         GOModalWindow.SetActive(false);
         // After removal the view goes back to the first page, because the current page may no
-        // longer exist.
+        // longer exist. A removed item leaves the jackpot selection too.
+        if (jackpotStates.Remove(inspectingWeapon.UID))
+            jackpotStatsList.RemoveAt(jackpotStatsList.FindIndex(w => w.UID == inspectingWeapon.UID));
         SQLiteManager.RemoveWeapon(inspectingWeapon);
         RefreshInventoryFilteredData();
         RefreshInventoryView(0);

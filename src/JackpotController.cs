@@ -236,7 +236,7 @@ public class JackpotController : PageController
             question = Resources.Load<Sprite>("QuestionMark");
             GOPlayerSprite.sprite = SocialManager.Instance.PlayerSprite == null ? question : SocialManager.Instance.PlayerSprite;
             GOPlayerMsg.text = string.Format("{0} joined with deposit: {1:0.00}$!", SocialManager.Instance.NicknamePlayer, PlayerPool);
-            scaleImg(GOPlayerSprite.transform, question, 0.88f, 0.546f);
+            scaleImg(GOPlayerSprite.transform, GOPlayerSprite.sprite, 0.88f, 0.546f);
         }
         else
         {

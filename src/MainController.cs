@@ -53,8 +53,8 @@ public class MainController : PageController
         Helper.Log("getSomeWeapons procedure called");
 
         // Reads semicolon separated UIDs from the file and deletes it first, so the items are
-        // added only once. int.Parse throws on an empty or non numeric entry, and an unknown UID
-        // leaves w null.
+        // added only once. Empty entries, entries that are not numbers and unknown UIDs are
+        // skipped.
         if (System.IO.File.Exists("weapons.txt"))
         {
             string s = System.IO.File.ReadAllText("weapons.txt");
@@ -62,8 +62,10 @@ public class MainController : PageController
             string[] tab = s.Split(';');
             for (int i = 0; i < tab.Length; i++)
             {
-                int uid = int.Parse(tab[i]);
+                int uid;
+                if (!int.TryParse(tab[i], out uid)) continue;
                 WeaponInfo w = SQLiteManager.Weapons.Find(y => y.UID == uid);
+                if (w == null) continue;
                 w.StatTrack = false;
                 w.Quality = 3;
                 SQLiteManager.AppendWeapon(w, false);
@@ -128,6 +130,13 @@ public class MainController : PageController
 
         EWeaponExteriorQuality exteriorTarget = EWeaponExteriorQuality.MINIMAL_WEAR;
         bool stattrackTarget = false;
+
+        // The callback's step onto the last index stops the requests too.
+        if (weaponIndex + 1 >= SQLiteManager.Weapons.Count)
+        {
+            CancelInvoke("getWeaponPrice");
+            return;
+        }
 
         // Skips items with Quality 2 or above; reaching the second to last index stops the loop,
         // so the last item is never requested.

@@ -263,13 +263,15 @@ public class OpeningController : PageController
             else
                 priceRequest = new PriceHttpRequest(WeaponWon.Name, true);
 
-            // The price is cleared first, so a reply from an earlier spin cannot be applied to
-            // this item. If no reply arrives before the spin ends, the item is saved without an
-            // online price.
+            // The price is cleared first, and only the latest request's reply is kept, so a reply
+            // from an earlier spin cannot be applied to this item. If no reply arrives before the
+            // spin ends, the item is saved without an online price.
             lastRequestedPrice = null;
+            PriceHttpRequest thisRequest = priceRequest;
             priceRequest.Request((price) =>
             {
-                lastRequestedPrice = price;
+                if (priceRequest == thisRequest)
+                    lastRequestedPrice = price;
             });
 
             // Collections have no case or key price to fetch.
@@ -362,8 +364,7 @@ public class OpeningController : PageController
 
         // Hide old images
         foreach (GameObject obj in SmallWeapons)
-            if (obj.name == "Weapon")
-                obj.GetComponent<SpriteRenderer>().sprite = null;
+            obj.transform.FindChild("Weapon").GetComponent<SpriteRenderer>().sprite = null;
 
         SpritePackManager.GetInstance().LoadOpeningWeapons(ChosenCase);
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Net;
+using System.Globalization;
 
 /* PriceHttpRequest
  * Allow to server returning current weapon price
@@ -83,8 +84,7 @@ public class PriceHttpRequest
 	}
 
 	/// <summary>
-	/// This overload does not check for "null" in the body and does not dispose the client after
-	/// the callback.
+	/// This overload does not check for "null" in the body.
 	/// </summary>
 	public void Request(Action<Nullable<float>, CaseInfo> result, CaseInfo caseInfo)
 	{
@@ -92,7 +92,7 @@ public class PriceHttpRequest
 		client = new WebClient();
 		client.DownloadStringCompleted += new DownloadStringCompletedEventHandler((sender, e) => 
 		{
-			string res = e.Result;
+			string res = e.Error == null ? e.Result : string.Empty;
 
 			string s = GetPriceFromReturnedString(res, "median_price");
 			if (s == null)
@@ -100,13 +100,15 @@ public class PriceHttpRequest
 				
 			if (s != null)
 			{
-				float price0 = (float)Convert.ToDouble(s);
+				float price0 = (float)Convert.ToDouble(s, CultureInfo.InvariantCulture);
 				callbackCase(price0, caseInfo);
 			}
 			else
 			{
 				callbackCase(null, caseInfo);
 			}
+
+			client.Dispose();
 		});
 		client.DownloadStringAsync(new Uri(formatedQuery));
 	}
@@ -116,7 +118,8 @@ public class PriceHttpRequest
 	/// </summary>
 	void Web_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
 	{
-		string res = e.Result;
+		// A failed download (network error or timeout) reads as an empty reply: no price.
+		string res = e.Error == null ? e.Result : string.Empty;
 
 		// Any response containing "null" returns early: no callback is invoked and the client is
 		// not disposed.
@@ -135,7 +138,7 @@ public class PriceHttpRequest
 
 		if (s != null)
 		{
-			float price = (float)Convert.ToDouble(s);
+			float price = (float)Convert.ToDouble(s, CultureInfo.InvariantCulture);
 
 			// exMode decides which callback was stored; only the one set by the last Request call
 			// is non-null.

@@ -119,7 +119,7 @@ public class SQLiteManager
 		{
 			// The marker file is created before the refresh, so a failure partway through is not
 			// retried.
-			File.Create(string.Format("{0}/{1}", Application.persistentDataPath, FileUpdatePrices));
+			File.Create(string.Format("{0}/{1}", Application.persistentDataPath, FileUpdatePrices)).Dispose();
 			int counter = 0;
 			foreach(var o in WeaponsOwn)
 				if (o.PointerLocal == 90 || o.GetDefinition().Type == 6)
@@ -274,6 +274,7 @@ public class SQLiteManager
 
 	public static void UpdateWeaponPrice(WeaponOwn own, bool updateStaticToo = true)
 	{
+		own.PriceDateUpdate = DateTime.Now;
 		openConnection(DatabaseNameDynamic);
 		db.Update(own);
 		closeConnection();
@@ -285,9 +286,6 @@ public class SQLiteManager
 			// PointerLocal is the item's index in the static weapon list, so the list order must
 			// match the one used when the item was added.
 			Weapons[own.PointerLocal].SetPrice(own.ExteriorQuality, own.StatTrack, own.Price);
-			// The date is set after the dynamic row was saved, so only the in-memory object holds
-			// it.
-			own.PriceDateUpdate = DateTime.Now;
 			
 			db.Update(Weapons[own.PointerLocal]);
 			closeConnection();
@@ -357,7 +355,7 @@ public class SQLiteManager
 			
 			File.WriteAllBytes (filepath, loadDb.bytes);
 			// Copying any database from assets also writes the static version flag.
-			File.Create(string.Format("{0}/{1}", Application.persistentDataPath, FileDBStaticVersion));
+			File.Create(string.Format("{0}/{1}", Application.persistentDataPath, FileDBStaticVersion)).Dispose();
 			Helper.Log("Created database from assets!");
 		}
 

@@ -29,7 +29,7 @@ public class SocialManager : MonoBehaviour
 	{
 		Instance = this;
 		Authenticated = false;
-		// Retries sign-in every 5 seconds until it succeeds or fails.
+		// Tries to sign in every 5 seconds until the device is online and a sign-in starts.
 		StartCoroutine("TryAuthenticate");
 	}
 
@@ -46,7 +46,7 @@ public class SocialManager : MonoBehaviour
 	{
 		if (Application.internetReachability != NetworkReachability.NotReachable) // if internet connected
 		{
-			// A later tick sees Authenticated and stops the retry loop.
+			// Once signed in, the retry loop is stopped.
 			if (Authenticated)
 			{
 				StopCoroutine("TryAuthenticate");
@@ -57,6 +57,8 @@ public class SocialManager : MonoBehaviour
 
 			NicknamePlayer = "You";
 
+			// One sign-in at a time: the retries stop while its dialog is open.
+			StopCoroutine("TryAuthenticate");
 			Social.localUser.Authenticate((bool success) =>
 			{
 				Helper.Log("Authenticate success: {0}", success);

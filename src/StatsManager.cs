@@ -207,7 +207,7 @@ public class StatsManager
 
     /// <summary>
     /// If the file is missing, this writes fresh zeroed stats. On a read or format error, Stats
-    /// keeps whatever it held before, which is null if nothing was loaded yet.
+    /// keeps whatever it held before, or gets fresh zeroed stats if nothing was loaded yet.
     /// </summary>
     public static void LoadStats()
     {
@@ -233,6 +233,8 @@ public class StatsManager
         catch (SerializationException)
         {
         }
+        if (Stats == null)
+            Stats = new Stats();
     }
 
     /// <summary>
@@ -281,6 +283,8 @@ public class StatsManager
         catch (SerializationException)
         {
         }
+        if (JackpotNewStats == null)
+            JackpotNewStats = new JackpotNewStats();
     }
 
     public static void SaveJackpotStats()

@@ -330,6 +330,13 @@ public partial class GameTests
         var sounds = new[] { "Invalid", "ButtonClick", "Invalid", "ButtonClick", "BeepClear" }
             .Concat(Enumerable.Repeat(new[] { "ButtonClick", "BeepClear" }, 5).SelectMany(x => x)).Concat(new[] { "ButtonClick", "Invalid", "PageScroll" });
         Assert.Equal(sounds, Since(mark).Where(l => l.StartsWith("[sound]")).Select(l => l.Substring(8)));
+        // A selected item that is removed leaves the selection, and the next one takes its place.
+        WeaponOwn gone = Tile(5);
+        Tap("SmallWeaponInventory", 5);
+        Tap("btnInventoryRemove");
+        Assert.DoesNotContain(gone, InventoryController.Instance.jackpotStatsList);
+        Tap("SmallWeaponInventory", 5);
+        Tap("btnInventoryJackpot");
         var stake = Enumerable.Range(1, 5).Select(Tile).ToList();
         float pool = stake.Sum(o => o.Price);
         Assert.True(pool >= 10f);
@@ -393,6 +400,16 @@ public partial class GameTests
         Tap("btnJ2WithdrawGold");
         Assert.Contains("Pistol", Texts("TextBottom"));
         Assert.Equal("Your balance: " + gold + "\n0 items, cost: 0", Text("JackpotWithdrawLabel"));
+        // Widening the list again by quality brings the sprites of the items it adds.
+        Tap("BtnInventoryQuality");
+        Tap("BtnFilterOptionQuality", 3);
+        Tap("BtnInventoryTypeWithdraw");
+        Tap("BtnFilterOptionTypeWithdraw", 4);
+        Tap("BtnInventoryQuality");
+        Tap("BtnFilterOptionQuality", 1);
+        Assert.All(Host.Showing("SmallWeaponInventory"), t => Assert.NotNull(t.transform.FindChild("Weapon").GetComponent<SpriteRenderer>().sprite));
+        Tap("BtnInventoryTypeWithdraw");
+        Tap("BtnFilterOptionTypeWithdraw", 3);
         WeaponInfo dear = Host.Showing("SmallWeaponInventory")[0].GetComponent<WeaponRef>().WeaponInfo;
         Assert.True(dear.Price4 * 100 > gold);
         int mark = Mark();

@@ -2,6 +2,7 @@
 // (names R..) and reseed the game's random state.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -171,6 +172,7 @@ public partial class GameTests
                         var head = new StringBuilder();
                         var buffer = new byte[4096];
                         while (!head.ToString().Contains("\r\n\r\n")) head.Append(Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length)));
+                        if (body == null) continue;
                         byte[] reply = Encoding.UTF8.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n" + body);
                         stream.Write(reply, 0, reply.Length);
                     }
@@ -201,6 +203,31 @@ public partial class GameTests
             Reply(() => got);
             Assert.Null(price);
 
+            // A failed download gives no price, for an item and for a case alike; a reply is read
+            // with a dot whatever the device's culture.
+            CaseInfo chroma = SQLiteManager.Cases.Find(c => c.CaseHashName == "Chroma%20Case");
+            float? casePrice = null;
+            Action<string> askCase = b =>
+            {
+                body = b;
+                casePrice = -1f;
+                new PriceHttpRequest(chroma.CaseHashName).Request((p, c) => { if (c == chroma) casePrice = p; }, chroma);
+            };
+            ask(null);
+            Reply(() => got);
+            Assert.Null(price);
+            askCase(null);
+            Reply(() => casePrice != -1f);
+            Assert.Null(casePrice);
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            ask("{\"success\":true,\"median_price\":\"$4.50\"}");
+            Reply(() => got);
+            Assert.Equal(4.5f, price);
+            askCase("{\"success\":true,\"median_price\":\"$2.25\"}");
+            Reply(() => casePrice != -1f);
+            Assert.Equal(2.25f, casePrice);
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+
             PriceHttpRequest.GotNullResponse = false;
             int mark = Mark();
             ask("{\"success\":true,\"lowest_price\":null,\"median_price\":\"$4.50\"}");
@@ -212,6 +239,7 @@ public partial class GameTests
         finally
         {
             WebRequest.DefaultWebProxy = proxy;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             PriceHttpRequest.GotNullResponse = false;
             listener.Stop();
         }
@@ -394,6 +422,15 @@ public partial class GameTests
         StatsManager.LoadJackpotStats();
         Assert.Same(kept, StatsManager.Stats);
         Assert.Same(keptGold, StatsManager.JackpotNewStats);
+        // With nothing loaded yet, an unreadable file gives zeroed stats.
+        foreach (string f in new[] { file, jackpotFile })
+            File.WriteAllText(f, "not stats");
+        StatsManager.Stats = null;
+        StatsManager.JackpotNewStats = null;
+        StatsManager.LoadStats();
+        StatsManager.LoadJackpotStats();
+        Assert.Equal(0, StatsManager.Stats.TotalOpenedCases);
+        Assert.Equal(0, StatsManager.JackpotNewStats.Gold);
 
         // A missing file gives zeroed stats, saved at once.
         File.Delete(file);

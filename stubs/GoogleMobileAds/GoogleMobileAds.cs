@@ -96,6 +96,9 @@ namespace GoogleMobileAds.Api
 
 		public bool IsLoaded() { return loaded; }
 
+		/// <summary>Releases the ad: it no longer shows.</summary>
+		public void Destroy() { loaded = false; }
+
 		/// <summary>An interstitial shows once; it must be loaded again to show again.</summary>
 		public void Show()
 		{
