@@ -169,11 +169,12 @@ public class JackpotNewController : PageController
     }
 
     /// <summary>
-    /// Converts a price to gold at 100 gold per unit, truncating: 1.239 gives 123.
+    /// Converts a price to gold at 100 gold per unit, truncating: 1.239 gives 123. An unknown
+    /// price (-1) gives no gold.
     /// </summary>
     public static long GetGoldByPrice(float price)
     {
-        return (long)(price * 100);
+        return price > 0 ? (long)(price * 100) : 0;
     }
 
     /// <summary>

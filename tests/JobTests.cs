@@ -393,6 +393,8 @@ public partial class GameTests
         Tap("SmallWeaponInventory", 1);
         Assert.Equal("Selected 1 items\nSum: " + gold + " gold", Text("LabelJackpotNew"));
         Tap("btnInventoryExchange");
+        // An item without a market price is worth no gold, not a debt.
+        Assert.Equal(0, JackpotNewController.GetGoldByPrice(-1f));
         Assert.DoesNotContain(SQLiteManager.WeaponsOwn, o => o.UID == sticker.UID);
         Assert.Equal(gold, StatsManager.JackpotNewStats.Gold);
         Assert.Equal(gold.ToString(), Text("LabelGold"));
