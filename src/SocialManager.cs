@@ -57,7 +57,7 @@ public class SocialManager : MonoBehaviour
 
 			NicknamePlayer = "You";
 
-			// One sign-in at a time: the retries stop while its dialog is open.
+			// One sign-in at a time: a sign-in that starts ends the retries.
 			StopCoroutine("TryAuthenticate");
 			Social.localUser.Authenticate((bool success) =>
 			{
