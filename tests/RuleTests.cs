@@ -226,7 +226,6 @@ public partial class GameTests
             askCase("{\"success\":true,\"median_price\":\"$2.25\"}");
             Reply(() => casePrice != -1f);
             Assert.Equal(2.25f, casePrice);
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
             PriceHttpRequest.GotNullResponse = false;
             int mark = Mark();
