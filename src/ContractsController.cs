@@ -376,7 +376,7 @@ public class ContractsController : PageController
                 });
                 // The label is updated once after 1.5 s; a reply arriving later is saved but not
                 // shown.
-                Invoke("UpdateContactPriceAfterHTTPResponse", 1.5f);//because after 1s we got price
+                Invoke("UpdateContractPriceAfterHTTPResponse", 1.5f);//because after 1s we got price
             }
 
             StatsManager.OnPlayerWonWeaponInContract(own);
@@ -387,7 +387,7 @@ public class ContractsController : PageController
         }
     }
 
-    private void UpdateContactPriceAfterHTTPResponse()
+    private void UpdateContractPriceAfterHTTPResponse()
     {
         if (notClosedWonWeapon && lastPrice != null)
         {

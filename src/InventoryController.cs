@@ -716,7 +716,7 @@ public class InventoryController : PageController
         {
             WeaponOwn weap = g.GetComponent<WeaponRef>().Weapon;
 
-            bool flag = true;
+            bool selected = true;
 
             // jackpotStates (UIDs) and the matching list must change together. The set drives
             // borders and counts, and the list holds the items used for totals.
@@ -724,16 +724,16 @@ public class InventoryController : PageController
             {
                 jackpotStates.Remove(weap.UID);
                 jackpotStatsList.RemoveAt(jackpotStatsList.FindIndex(w => w.UID == weap.UID));
-                flag = false;
+                selected = false;
             }
             else
             {
                 jackpotStates.Add(weap.UID);
                 jackpotStatsList.Add(weap);
-                flag = true;
+                selected = true;
             }
 
-            g.transform.FindChild("Border").GetComponent<SpriteRenderer>().color = flag ? BorderJackpot : BorderNormal;
+            g.transform.FindChild("Border").GetComponent<SpriteRenderer>().color = selected ? BorderJackpot : BorderNormal;
             updateBottomViewForJackoptNew();
             
             AudioManager.Instance.PlayButtonClick();
@@ -744,13 +744,13 @@ public class InventoryController : PageController
             // Withdraw tiles carry a catalogue WeaponInfo instead of an owned item.
             WeaponInfo weap = g.GetComponent<WeaponRef>().WeaponInfo;
 
-            bool flag = true;
+            bool selected = true;
 
             if (jackpotStates.Contains(weap.UID))
             {
                 jackpotStates.Remove(weap.UID);
                 jackpotStatsListWithdraw.RemoveAt(jackpotStatsListWithdraw.FindIndex(w => w.UID == weap.UID));
-                flag = false;
+                selected = false;
 
                 // Deselecting returns the item's cost to the amount still available to spend.
                 goldToSpent -= JackpotNewController.GetGoldByPrice(weap.GetPriceForWithdrawJackopt());
@@ -775,10 +775,10 @@ public class InventoryController : PageController
 
                 jackpotStates.Add(weap.UID);
                 jackpotStatsListWithdraw.Add(weap);
-                flag = true;
+                selected = true;
             }
 
-            g.transform.FindChild("Border").GetComponent<SpriteRenderer>().color = flag ? BorderJackpot : BorderNormal;
+            g.transform.FindChild("Border").GetComponent<SpriteRenderer>().color = selected ? BorderJackpot : BorderNormal;
             updateLabelWithdraw();
 
             AudioManager.Instance.PlayButtonClick();

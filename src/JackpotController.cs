@@ -302,9 +302,9 @@ public class JackpotController : PageController
         while (!botImagesNumber.Add(UnityEngine.Random.Range(FAKE_IMAGE_START, FAKE_IMAGE_STOP))) { }
         string botName = botNicknames.Last();
         int imageName = botImagesNumber.Last();
-        Bot yetBot = new Bot(botName, imageName, winfo, Price);
-        bots.Add(yetBot);
-        notifyPlayerJoined(yetBot);
+        Bot newBot = new Bot(botName, imageName, winfo, Price);
+        bots.Add(newBot);
+        notifyPlayerJoined(newBot);
         // Another bot is scheduled only while the pool has room; a full pool starts the draw
         // instead.
         if (totalSkins < MAX_WEAPON_SMALLEST)
@@ -316,9 +316,9 @@ public class JackpotController : PageController
     {
         CancelInvoke("joinNewBot");
         GOBtnBack.SetActive(false);
-        bool WonPlayer = false;
+        bool WonBot = false;
         Winner = null;
-        Action FillBytBot = () =>
+        Action FillByBot = () =>
         {
             Winner = bots[UnityEngine.Random.Range(0, bots.Count)];
         };
@@ -327,7 +327,7 @@ public class JackpotController : PageController
         {
             // The draw yields a value from 0.01 to 1.00; the player wins when it is at or below
             // playerChance.
-            float chance1of10 = UnityEngine.Random.Range(1f, 100f) / 100f;
+            float draw = UnityEngine.Random.Range(1f, 100f) / 100f;
             float playerChance = PlayerPool / TotalPool;
             // A stake share under 20% is raised to 25%. With PlayerPool 50 and TotalPool 500 the
             // share is 0.1, so the player wins on draws from 0.01 to 0.25.
@@ -335,22 +335,22 @@ public class JackpotController : PageController
                 playerChance = 0.25f;
             // A player win leaves Winner null; startMoving and makeDrawingLine read a null Winner
             // as the player.
-            if (chance1of10 <= playerChance)
+            if (draw <= playerChance)
             {
-                WonPlayer = false;
+                WonBot = false;
                 Winner = null;
             }
             else
             {
-                // Here WonPlayer means a bot takes the pool; FillBytBot picks one with equal odds,
-                // whatever each bot staked.
-                WonPlayer = true;
+                // A bot takes the pool; FillByBot picks one with equal odds, whatever each bot
+                // staked.
+                WonBot = true;
             }
         }
         else
-            WonPlayer = true;
-        if (WonPlayer)
-            FillBytBot();
+            WonBot = true;
+        if (WonBot)
+            FillByBot();
         makeDrawingLine(Winner);
         StopCoroutine("AnimateJoinButton");
         // The 1.5 s delay lets the reel be filled before it starts to move.
@@ -445,9 +445,9 @@ public class JackpotController : PageController
                 // The upper bound is exclusive, so number == bots.Count occurs only when the
                 // player is in the round and stands for the player.
                 int number = UnityEngine.Random.Range(0, bots.Count + (playerIsPlaying ? 1 : 0));
-                var yet = number == bots.Count ? null : bots[number];
-                s = yet != null ? yet.Sprite : ((SocialManager.Instance.PlayerSprite != null) ? SocialManager.Instance.PlayerSprite : question);
-                provideViewForJackpotItem(JackpotingWeapons[i], s, (yet != null ? yet.Name : SocialManager.Instance.NicknamePlayer));
+                var participant = number == bots.Count ? null : bots[number];
+                s = participant != null ? participant.Sprite : ((SocialManager.Instance.PlayerSprite != null) ? SocialManager.Instance.PlayerSprite : question);
+                provideViewForJackpotItem(JackpotingWeapons[i], s, (participant != null ? participant.Name : SocialManager.Instance.NicknamePlayer));
                 scaleImg(JackpotingWeapons[i].transform.FindChild("FakeAvatar"), s, 3.88f, 2.48f);
             }
         }

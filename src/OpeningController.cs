@@ -240,7 +240,7 @@ public class OpeningController : PageController
         GODrawingLine.transform.DOLocalMoveX(getRandomPosInRange(), TIME_OPENING, false).SetEase(Ease.Linear).SetDelay(0.2f).OnComplete(OnDrawedWeapon);
         isDrawing = true;
 
-        System.Action stInternetNotAvailable = () =>
+        System.Action showInternetNotAvailable = () =>
         {
             InternetNotAvailable.SetActive(true);
 
@@ -333,7 +333,7 @@ public class OpeningController : PageController
         }
         else
         {
-            stInternetNotAvailable();
+            showInternetNotAvailable();
         }
     }
 
@@ -465,13 +465,13 @@ public class OpeningController : PageController
         weaponWonTransform.DOScale(MainController.Instance.weaponWonScaleMax, 0.6f).OnComplete(MainController.Instance.WonWeaponAnimation);
 
         AudioManager.Instance.PlayItemDrop(WeaponWon.Quality);
-        WeaponOwn typedWeapon = SQLiteManager.AppendWeapon(WeaponWon, isModified);
+        WeaponOwn ownedWeapon = SQLiteManager.AppendWeapon(WeaponWon, isModified);
         CaseInfo currentCase = SQLiteManager.Cases.Find(c => c.CaseImg.Equals(ChosenCase));
 
-        if (typedWeapon.Price > 0)
-            StatsManager.OnPlayerReceiveMoney(typedWeapon.Price);
+        if (ownedWeapon.Price > 0)
+            StatsManager.OnPlayerReceiveMoney(ownedWeapon.Price);
 
-        StatsManager.OnDrawedWeapon(typedWeapon, currentCase);
+        StatsManager.OnDrawedWeapon(ownedWeapon, currentCase);
 
         StatsManager.JackpotNewStats.LastOpenedCases++;
         // The counter counts past 100 while the bonus spin is shown. The count goes 99, then 100
@@ -550,17 +550,17 @@ public class OpeningController : PageController
 
     private void updateCaseSelectionView()
     {
-        CaseInfo withCurrentCase = Data.Cases.Find(c => c.CaseImg.Equals(ChosenCase));
-        string currentKeyImg = withCurrentCase.CaseKeyImg;
+        CaseInfo currentCase = Data.Cases.Find(c => c.CaseImg.Equals(ChosenCase));
+        string currentKeyImg = currentCase.CaseKeyImg;
 
         // Cases with no key image of their own show their case image in the key slot.
         GOSelectKey.transform.FindChild("Key").GetComponent<SpriteRenderer>().sprite = currentKeyImg != null ? SpritePackManager.GetInstance().AtlasCasesKeys[currentKeyImg] : SpritePackManager.GetInstance().AtlasCasesKeys[ChosenCase];
         GOSelectCase.transform.FindChild("Case").GetComponent<SpriteRenderer>().sprite = SpritePackManager.GetInstance().AtlasCasesKeys[ChosenCase];
 
-        if (withCurrentCase.PickCaseCollection == PickCaseCollection.CAPSULES)
+        if (currentCase.PickCaseCollection == PickCaseCollection.CAPSULES)
         {
-            GOSelectKey.transform.FindChild("Name").GetComponent<TextMesh>().text = withCurrentCase.ViewName.Replace(';', '\n');
-            GOSelectCase.transform.FindChild("Name").GetComponent<TextMesh>().text = withCurrentCase.ViewName.Replace(';', '\n');
+            GOSelectKey.transform.FindChild("Name").GetComponent<TextMesh>().text = currentCase.ViewName.Replace(';', '\n');
+            GOSelectCase.transform.FindChild("Name").GetComponent<TextMesh>().text = currentCase.ViewName.Replace(';', '\n');
         }
         else
         {
@@ -570,35 +570,35 @@ public class OpeningController : PageController
 
         // Only CASES show both prices. CAPSULES show only the case price, and other kinds
         // show no prices.
-        if (withCurrentCase.PickCaseCollection == PickCaseCollection.CASES)
+        if (currentCase.PickCaseCollection == PickCaseCollection.CASES)
         {
-            if (withCurrentCase.PriceCase.HasValue)
+            if (currentCase.PriceCase.HasValue)
             {
                 GOSelectCasePrice.SetActive(true);
-                GOSelectCasePrice.GetComponent<TextMesh>().text = Helper.ToPriceString(withCurrentCase.PriceCase.Value) + " $";
+                GOSelectCasePrice.GetComponent<TextMesh>().text = Helper.ToPriceString(currentCase.PriceCase.Value) + " $";
             }
             else
             {
                 GOSelectCasePrice.SetActive(false);
             }
 
-            if (withCurrentCase.PriceKey.HasValue)
+            if (currentCase.PriceKey.HasValue)
             {
                 GOSelectKeyPrice.SetActive(true);
-                GOSelectKeyPrice.GetComponent<TextMesh>().text = Helper.ToPriceString(withCurrentCase.PriceKey.Value) + " $";
+                GOSelectKeyPrice.GetComponent<TextMesh>().text = Helper.ToPriceString(currentCase.PriceKey.Value) + " $";
             }
             else
             {
                 GOSelectKeyPrice.SetActive(false);
             }
         }
-        else if (withCurrentCase.PickCaseCollection == PickCaseCollection.CAPSULES)
+        else if (currentCase.PickCaseCollection == PickCaseCollection.CAPSULES)
         {
             GOSelectKeyPrice.SetActive(false);
-            if (withCurrentCase.PriceCase.HasValue)
+            if (currentCase.PriceCase.HasValue)
             {
                 GOSelectCasePrice.SetActive(true);
-                GOSelectCasePrice.GetComponent<TextMesh>().text = Helper.ToPriceString(withCurrentCase.PriceCase.Value) + " $";
+                GOSelectCasePrice.GetComponent<TextMesh>().text = Helper.ToPriceString(currentCase.PriceCase.Value) + " $";
             }
             else
             {

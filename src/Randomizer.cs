@@ -66,11 +66,11 @@ public class Randomizer
 				              getIndexByRange(UnityEngine.Random.Range(1, 1000), p);
 		int firstKnifePointer = -1;
 
-		var v = Data.Weapons.FindAll(w => w.CaseName.Equals(casename));
+		var caseWeapons = Data.Weapons.FindAll(w => w.CaseName.Equals(casename));
 		// Sorting by quality keeps each quality in one contiguous block, which the first/last
 		// index ranges below rely on.
-		v.Sort((w1, w2) => w1.Quality - w2.Quality);
-		firstKnifePointer = v.FindIndex(w0 => w0.Quality == 6);
+		caseWeapons.Sort((w1, w2) => w1.Quality - w2.Quality);
+		firstKnifePointer = caseWeapons.FindIndex(w0 => w0.Quality == 6);
 
 		int min = 10;
 		int max = 0;
@@ -78,21 +78,21 @@ public class Randomizer
 		if (p == PickCaseCollection.COLLECTIONS) // for collections - simply take random weapon with given quality
 		{
 			// check if there is that kind of quality (sometimes random gives currentCase no weapon cause not every case contain weapons for all [1, 6]
-			if (v.Find(w => w.Quality == qualityRandomed) == null)
+			if (caseWeapons.Find(w => w.Quality == qualityRandomed) == null)
 			{
 				qualityRandomed = 0;
 				// Falls back to the lowest quality present in the collection, starting from 0.
-				while (v.Find(w => w.Quality == qualityRandomed) == null)
+				while (caseWeapons.Find(w => w.Quality == qualityRandomed) == null)
 					qualityRandomed++;
 			}
 
 			// The upper bound is exclusive, so it is one past the last item of the quality block.
-			weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed), v.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
+			weaponWon = Helper.MakeClone(caseWeapons[UnityEngine.Random.Range(caseWeapons.FindIndex(w => w.Quality == qualityRandomed), caseWeapons.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
 		}
 
 		else if(p == PickCaseCollection.CAPSULES)
 		{
-			foreach (var d in v)
+			foreach (var d in caseWeapons)
 			{
 				if (d.Quality > max)
 					max = d.Quality;
@@ -115,11 +115,11 @@ public class Randomizer
 					qualityRandomed++;
 			}
 
-			while (v.Find(w => w.Quality == qualityRandomed) == null)
+			while (caseWeapons.Find(w => w.Quality == qualityRandomed) == null)
 				qualityRandomed--;
 
-			weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed),
-				v.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
+			weaponWon = Helper.MakeClone(caseWeapons[UnityEngine.Random.Range(caseWeapons.FindIndex(w => w.Quality == qualityRandomed),
+				caseWeapons.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
 		}
 
 		else // cases - if we set quality to rare special use list from k slot
@@ -127,7 +127,7 @@ public class Randomizer
 			if (qualityRandomed == 6)
 			{
 				if (firstKnifePointer != -1)
-					weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(firstKnifePointer, v.Count)]);
+					weaponWon = Helper.MakeClone(caseWeapons[UnityEngine.Random.Range(firstKnifePointer, caseWeapons.Count)]);
 				else // nie wylosowiles skrzynki ze specjalnym przedmiotem, daj default specjal
 					weaponWon = Helper.MakeClone(Data.Weapons[
 						UnityEngine.Random.Range(
@@ -143,13 +143,13 @@ public class Randomizer
 			}
 			else // handling weapons with higher probability than k quality
 			{
-				while (v.Find(w => w.Quality == qualityRandomed) == null)
+				while (caseWeapons.Find(w => w.Quality == qualityRandomed) == null)
 					qualityRandomed--;
 				
 				// After stepping down, a quality below 2 leaves weaponWon unchanged from the value
 				// passed in.
 				if(qualityRandomed >= 2) // ochrona przed wylosowaniem czego innego niż na przykład Legendary Eagle Knife czy Rare Special Item
-					weaponWon = Helper.MakeClone(v[UnityEngine.Random.Range(v.FindIndex(w => w.Quality == qualityRandomed), v.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
+					weaponWon = Helper.MakeClone(caseWeapons[UnityEngine.Random.Range(caseWeapons.FindIndex(w => w.Quality == qualityRandomed), caseWeapons.FindLastIndex(w => w.Quality == qualityRandomed) + 1)]);
 			}
 		}
 
@@ -169,7 +169,7 @@ public class Randomizer
 		}
 
 		// prepare arrays and vars for simply rand between two lists
-		var m = getQualitiesDetails(v, p);
+		var m = getQualitiesDetails(caseWeapons, p);
 
 		// Slot 46 holds the won item; the other 49 slots get random fillers drawn with the same
 		// odds.
@@ -189,18 +189,18 @@ public class Randomizer
 									getIndexByRange(UnityEngine.Random.Range(1, 1000), PickCaseCollection.COLLECTIONS); // collection
 
 				// Some handling -> repair randIntQual to be cause out of range 
-				WeaponInfo ww;
+				WeaponInfo filler;
 
 				if (p == PickCaseCollection.CASES)
 				{
 					if (randIntQual == 6)
 					{
 						if (firstKnifePointer != -1)
-							ww = v[UnityEngine.Random.Range(firstKnifePointer, v.Count)];
+							filler = caseWeapons[UnityEngine.Random.Range(firstKnifePointer, caseWeapons.Count)];
 						else
 						{
 							// nie wylosowiles skrzynki ze specjalnym przedmiotem, daj default specjal
-							ww = Data.Weapons[
+							filler = Data.Weapons[
 								UnityEngine.Random.Range(
 									Data.Weapons.FindIndex(
 									                wLocal => wLocal.Quality == 6 && wLocal.CaseName.Equals("_HardcodedKnives")),
@@ -221,7 +221,7 @@ public class Randomizer
 								randIntQual++;
 						}
 
-						ww = v[
+						filler = caseWeapons[
 							UnityEngine.Random.Range(
 								m[randIntQual, 0],
 								m[randIntQual, 1] + 1)
@@ -240,9 +240,9 @@ public class Randomizer
 					}
 
 					if (m[randIntQual, 0] == -1)
-						ww = v[UnityEngine.Random.Range(0, v.Count)];
+						filler = caseWeapons[UnityEngine.Random.Range(0, caseWeapons.Count)];
 					else
-						ww = v[
+						filler = caseWeapons[
 							UnityEngine.Random.Range(
 								m[randIntQual, 0],
 								m[randIntQual, 1] + 1)
@@ -258,7 +258,7 @@ public class Randomizer
 							randIntQual++;
 					}
 
-					ww = v[
+					filler = caseWeapons[
 						UnityEngine.Random.Range(
 							m[randIntQual, 0],
 							m[randIntQual, 1] + 1)
@@ -266,7 +266,7 @@ public class Randomizer
 				}
 
 				// update weaponsRenderers' array[0..45, 47..49] - fillers
-				UpdateRandSmallWeapon(ref drawingWeapons[i], ww, firstKnifePointer != -1, casename);
+				UpdateRandSmallWeapon(ref drawingWeapons[i], filler, firstKnifePointer != -1, casename);
 			}
 		}
 	}

@@ -180,13 +180,13 @@ public class SQLiteManager
 		WeaponsOwn = new List<WeaponOwn>();
 
 		// get dynamic items => WeaponsOwn
-		var events = db.Table<WeaponOwn>();
-		int count = events.Count();
+		var rows = db.Table<WeaponOwn>();
+		int count = rows.Count();
 		if (count > 0)
 		{
 			for (int i = 0; i < count; i++)
 			{
-				WeaponsOwn.Add(events.ElementAt(i));
+				WeaponsOwn.Add(rows.ElementAt(i));
 			}
 		}
 
@@ -201,21 +201,21 @@ public class SQLiteManager
 		Weapons = new List<WeaponInfo>(1000); // 1000+
 		Cases = new List<CaseInfo>(40); // 40
 
-		var events = db.Table<WeaponInfo>();
-		int count = events.Count();
+		var weaponRows = db.Table<WeaponInfo>();
+		int count = weaponRows.Count();
 		for (int i = 0; i < count; ++i)
 		{
-			Weapons.Add(events.ElementAt(i));
-			if (events.ElementAt(i).Type != 7)
-				WeaponsSortedMinimalWear.Add(events.ElementAt(i));
+			Weapons.Add(weaponRows.ElementAt(i));
+			if (weaponRows.ElementAt(i).Type != 7)
+				WeaponsSortedMinimalWear.Add(weaponRows.ElementAt(i));
 		}
 		// Sorted by Price3 in cents; differences below one cent compare as equal.
 		WeaponsSortedMinimalWear.Sort((w1, w2) =>(int)((w1.Price3*100 - w2.Price3*100)));
 
-		var ev2 = db.Table<CaseInfo>();
-		count = ev2.Count();
+		var caseRows = db.Table<CaseInfo>();
+		count = caseRows.Count();
 		for (int i = 0; i < count; ++i)
-			Cases.Add(ev2.ElementAt(i));
+			Cases.Add(caseRows.ElementAt(i));
 	}
 
 
@@ -345,11 +345,11 @@ public class SQLiteManager
 			// On Android the packaged database sits inside the APK and is read through a jar: URL.
 			WWW loadDb = new WWW ("jar:file://" + Application.dataPath + "!/assets/" + databaseName);
 			
-			var counter = Time.time;
+			var startTime = Time.time;
 			// Busy-waits on the main thread; the timeout only logs and never ends the loop.
 			while (!loadDb.isDone)
 			{
-				if (Time.time - counter > 6f) // czasami wczytuje poza while i wtedy time out
+				if (Time.time - startTime > 6f) // czasami wczytuje poza while i wtedy time out
 					Helper.Log("Problem in loadDb while. Time out]");
 			}
 			

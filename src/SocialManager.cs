@@ -137,7 +137,7 @@ public class SocialManager : MonoBehaviour
 		Social.Active.ReportScore(
 			(long)(StatsManager.Stats.EarnedMoney * 1000000), 
 			"LEADERBOARD_ID_WEAPON_COLLECTORS",
-			success2 =>
+			success =>
 			{
 				return;
 			});
@@ -151,7 +151,7 @@ public class SocialManager : MonoBehaviour
 		Social.Active.ReportScore(
 			StatsManager.Stats.TotalDroppedKnives,
 			"LEADERBOARD_ID_KNIFE_COLLECTORS",
-			success2 =>
+			success =>
 			{
 				return;
 			});
@@ -165,7 +165,7 @@ public class SocialManager : MonoBehaviour
 		Social.Active.ReportScore(
 			StatsManager.Stats.TotalOpenedCases,
 			"LEADERBOARD_ID_CASE_OPENER",
-			success2 =>
+			success =>
 			{
 				return;
 			});
