@@ -76,7 +76,6 @@ public static class Helper {
     /// weights sum below the draw, the result is -1.
     /// </summary>
     public static int RandomEx(params float[] f) {
-        int returnavlue = -1;
         float[] table = new float[f.Length];
         for(int i=0;i<f.Length;i++) {
             table[i] = f[i] + ( i > 0 ? table[i-1] : 0 );
@@ -87,7 +86,7 @@ public static class Helper {
             if(randomValue <= table[i]) return i;
         }
 
-        return returnavlue;
+        return -1;
     }
 
 

@@ -434,9 +434,6 @@ public class ContractsController : PageController
     /// </summary>
     private void RefreshViewUp(int page)
     {
-        int lastIndex = page * MAX_ITEMS_UP + MAX_ITEMS_UP - 1;//e.g. 0 * 6 + 6 - 1 = 5
-        if (lastIndex > ListUp.Count - 1) lastIndex = ListUp.Count - 1;//overflow test for last, if out of range e.g. 2 get 1
-
         int i = page * MAX_ITEMS_UP;//FOR UP SIZE 6 // opening index static
         for (int v = 0; v < MAX_ITEMS_UP; v++)
         {

@@ -344,8 +344,6 @@ public class InventoryController : PageController
     /// </summary>
     void RefreshInventoryView(int page) //Odswieza widok inventory, w zaleznosci od podanej strony w jakiej sie aktualnie znajdujemy
     {
-        int end = page * MAX_SMALL_WEAPONS + MAX_SMALL_WEAPONS - 1;
-        if (end > filteredWeapons.Count - 1) end = filteredWeapons.Count - 1;
         int c = page * MAX_SMALL_WEAPONS;
 
         for (int i = 0; i < MAX_SMALL_WEAPONS; ++i, c++)
@@ -413,8 +411,6 @@ public class InventoryController : PageController
     /// </summary>
     private void RefreshInventoryViewWithdraw(int page)
     {
-        int end = page * MAX_SMALL_WEAPONS + MAX_SMALL_WEAPONS - 1;
-        if (end > filteredWeaponsWithdraw.Count - 1) end = filteredWeaponsWithdraw.Count - 1;
         int c = page * MAX_SMALL_WEAPONS;
 
         for (int i = 0; i < MAX_SMALL_WEAPONS; ++i, c++)

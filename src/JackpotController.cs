@@ -95,8 +95,7 @@ public class JackpotController : PageController
         // does not leave the old weapons in the pool.
         foreach (WeaponOwn w in PlayerWeapons)
         {
-            WeaponOwn weapon = w;
-            int index = WeaponList.FindIndex(p => p.UID == weapon.UID);
+            int index = WeaponList.FindIndex(p => p.UID == w.UID);
             if (index != -1)
                 WeaponList.RemoveAt(index);
         }
@@ -263,8 +262,7 @@ public class JackpotController : PageController
     }
     private float getTimeInterval()
     {
-        float timeInterval = UnityEngine.Random.Range(4f, 8f);
-        return timeInterval;
+        return UnityEngine.Random.Range(4f, 8f);
     }
     private void joinNewBot()
     {
@@ -282,11 +280,10 @@ public class JackpotController : PageController
         winfo = JackpotRandomizer.getRandomBotWeapons(option, randomSkins);
         foreach (WeaponInfo wi in winfo)
         {
-            var tempInfo = wi;
             WeaponOwn newWeaponOwn = new WeaponOwn();
             newWeaponOwn.ExteriorQuality = EWeaponExteriorQuality.MINIMAL_WEAR;
-            newWeaponOwn.Price = tempInfo.Price3;
-            newWeaponOwn.PointerLocal = SQLiteManager.Weapons.FindIndex(w => w.UID == tempInfo.UID);
+            newWeaponOwn.Price = wi.Price3;
+            newWeaponOwn.PointerLocal = SQLiteManager.Weapons.FindIndex(w => w.UID == wi.UID);
             WeaponList.Add(newWeaponOwn);
             TotalPool += newWeaponOwn.Price;
             Price += newWeaponOwn.Price;

@@ -283,8 +283,7 @@ public class JackpotNewController : PageController
                 float inaccuracy = Random.Range(-0.9f, 0.9f);
                 int number = Random.Range(0, numberPositions.Length);
 
-                RandWeaponDetector[] cTab = JackpotMovingLine.GetComponentsInChildren<RandWeaponDetector>();
-                foreach (RandWeaponDetector r in cTab)
+                foreach (RandWeaponDetector r in JackpotMovingLine.GetComponentsInChildren<RandWeaponDetector>())
                 {
                     // Resets the detectors on the strip so each spin starts with none marked as
                     // caught.

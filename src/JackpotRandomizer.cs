@@ -65,11 +65,9 @@ public class JackpotRandomizer {
     /// Sums the bots' Minimal Wear prices (Price3) and counts unknown prices as 0.
     /// </summary>
     public static float testJoin(bool playing, float pool) {
-        int option = 0;
-        option = getOption(playing, pool);
+        int option = getOption(playing, pool);
         List<WeaponInfo> bots = getRandomBotWeapons(option, 5);
-        float f = bots.Aggregate(0f, (float c, WeaponInfo weap) => { return c += weap.Price3 > 0 ? weap.Price3 : 0; });
-        return f;
+        return bots.Aggregate(0f, (float c, WeaponInfo weap) => { return c += weap.Price3 > 0 ? weap.Price3 : 0; });
     }
 
     /// <summary>
@@ -211,8 +209,7 @@ public class JackpotRandomizer {
             }
             // The integer Random.Range excludes its upper bound, so Stop + 1 lets the item at
             // r.Stop be picked too.
-            var itemm = SQLiteManager.WeaponsSortedMinimalWear[UnityEngine.Random.Range(r.Start, r.Stop + 1)];
-            list.Add(itemm);
+            list.Add(SQLiteManager.WeaponsSortedMinimalWear[UnityEngine.Random.Range(r.Start, r.Stop + 1)]);
         }
         return list;
     }

@@ -105,7 +105,7 @@ public class OpeningController : PageController
             {
                 // Only the first touch is read, and the touch is converted to world space so it
                 // can be tested against the two drag-area markers.
-                Vector2 touchPos = (Vector2)Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+                Vector2 touchPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
                 if (Input.GetTouch(0).phase.Equals(TouchPhase.Began))
                 {
                     if (Helper.IsPointInArea2D(touchPos, GOStartDrag.transform.position, GOStopDrag.transform.position))

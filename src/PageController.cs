@@ -59,12 +59,12 @@ public abstract class PageController : MonoBehaviour {
         if(GOBtnBack != null) {
             Vector3 RealPos = GOBtnBack.transform.localPosition;
             GOBtnBack.transform.localPosition =
-                new Vector3(-Helper.GetCameraWidth + 0.9f, RealPos.y, RealPos.z); ;
+                new Vector3(-Helper.GetCameraWidth + 0.9f, RealPos.y, RealPos.z);
         }
         if(GOLogo != null) {
             Vector3 RealPos = GOLogo.transform.localPosition;
             GOLogo.transform.localPosition =
-                new Vector3(Helper.GetCameraWidth - 4, RealPos.y, RealPos.z); ;
+                new Vector3(Helper.GetCameraWidth - 4, RealPos.y, RealPos.z);
         }
 
     }

@@ -242,8 +242,7 @@ public class SQLiteManager
 
 		// Reads the key SQLite just assigned, which is valid only on the same connection right
 		// after the insert.
-		var rowid = db.CreateCommand("SELECT last_insert_rowid();");
-		newWeapon.UID = rowid.ExecuteScalar<int>();
+		newWeapon.UID = db.CreateCommand("SELECT last_insert_rowid();").ExecuteScalar<int>();
 		WeaponsOwn.Add(newWeapon);
 
 		// close SQLite
