@@ -112,11 +112,11 @@ public static class Helper {
 
     /// <summary>
     /// The list must be sorted ascending by this wear's non-StatTrack price, so that the first
-    /// price at or above min and the last at or below max bound a contiguous run. Only wears with
-    /// int value 2 or 3 are accepted. Either end can be -1 when nothing matches.
+    /// price at or above min and the last at or below max bound a contiguous run. Only Field-Tested
+    /// and Minimal Wear are accepted. Either end can be -1 when nothing matches.
     /// </summary>
     public static RangeInfo GetPricesPart(this List<WeaponInfo> list, float minPrice, float maxPrice, EWeaponExteriorQuality exterior) {
-        if((int)exterior > 3 || (int)exterior < 2) {
+        if(exterior > EWeaponExteriorQuality.MINIMAL_WEAR || exterior < EWeaponExteriorQuality.FIELD_TESTEED) {
             throw new Exception("Invalid ExteriorQuality");
         }
         int start = list.FindIndex((WeaponInfo w) => { return w.GetPrice(exterior, false) >= minPrice; });

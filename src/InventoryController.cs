@@ -900,7 +900,7 @@ public class InventoryController : PageController
             GOFade.SetActive(false);
         }
         //Restrictions 5 items per jackpot
-        else if (jackpotStates.Count == 5)
+        else if (jackpotStates.Count == JackpotController.MAX_WEAPONS_PER_PLAYER)
         {
             AudioManager.Instance.PlayInvalid();
         }
@@ -1037,13 +1037,13 @@ public class InventoryController : PageController
             if (page < 0) return false;
             // The page count rounds up, so 23 items give 3 pages (0 to 2). An empty list has no
             // pages, so neither Prev nor Next moves.
-            int pageSize = (int)Math.Ceiling(filteredWeapons.Count / 10f);
+            int pageSize = (int)Math.Ceiling(filteredWeapons.Count / (float)MAX_SMALL_WEAPONS);
             if (page + 1 <= pageSize) return true;
         }
         else
         {
             if (page < 0) return false;
-            int pageSize = (int)Math.Ceiling(filteredWeaponsWithdraw.Count / 10f);
+            int pageSize = (int)Math.Ceiling(filteredWeaponsWithdraw.Count / (float)MAX_SMALL_WEAPONS);
             if (page + 1 <= pageSize) return true;
         }
 
@@ -1075,7 +1075,7 @@ public class InventoryController : PageController
         // Withdraw mode has no All type, because its label indexes Data.WeaponTypes directly, so a
         // concrete type is forced.
         if (InventoryMode == EInventoryMode.JACKPOT_NEW_WITHDRAW)
-            filterType = 2;
+            filterType = (int)Data.EWeaponType.PISTOL;
     }
 
     private void updateFilterOrderLabel()
@@ -1134,12 +1134,12 @@ public class InventoryController : PageController
     {
         if (InventoryMode == EInventoryMode.JACKPOT_NEW_WITHDRAW)
         {
-            int pageCount = (int)Mathf.Ceil(filteredWeaponsWithdraw.Count / 10f);
+            int pageCount = (int)Mathf.Ceil(filteredWeaponsWithdraw.Count / (float)MAX_SMALL_WEAPONS);
             Counter.GetComponent<TextMesh>().text = string.Format("Page {0} of {1}\n{2} items", currentPage + 1, pageCount, filteredWeaponsWithdraw.Count);
         }
         else
         {
-            int pageCount = (int)Mathf.Ceil(filteredWeapons.Count / 10f);
+            int pageCount = (int)Mathf.Ceil(filteredWeapons.Count / (float)MAX_SMALL_WEAPONS);
             Counter.GetComponent<TextMesh>().text = string.Format("Page {0} of {1}\n{2} items", currentPage + 1, pageCount, filteredWeapons.Count);
         }
     }

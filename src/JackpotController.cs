@@ -43,7 +43,7 @@ public class JackpotController : PageController
     private List<Bot> bots = new List<Bot>(7);
 
     public static JackpotPriceManager priceManager;
-    private GameObject[] JackpotingWeapons = new GameObject[50];
+    private GameObject[] JackpotingWeapons = new GameObject[MAX_JACKPOTING_WEAPONS];
     private Tweener notifyTweener = null;
     private Sprite question;
     public SpriteRenderer GOWonSprite;

@@ -92,7 +92,7 @@ public class MainController : PageController
     }
 
     /// <summary>
-    /// Only items with Type 6 get StatTrak prices, set from their normal prices with multipliers
+    /// Only knives get StatTrak prices, set from their normal prices with multipliers
     /// from 1.5 for factory new down to 1.08 for battle scarred.
     /// </summary>
     private void setPrices()
@@ -104,7 +104,7 @@ public class MainController : PageController
 
         foreach (WeaponInfo w in SQLiteManager.Weapons)
         {
-            if (w.Type == 6)
+            if (w.Type == (int)Data.EWeaponType.KNIFE)
             {
                 w.SetPrice(EWeaponExteriorQuality.FACTORY_NEW, true, w.GetPrice(EWeaponExteriorQuality.FACTORY_NEW, false) * 1.5f);
                 w.SetPrice(EWeaponExteriorQuality.MINIMAL_WEAR, true, w.GetPrice(EWeaponExteriorQuality.MINIMAL_WEAR, false) * 1.3f);

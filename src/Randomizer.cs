@@ -156,8 +156,8 @@ public class Randomizer
 		// Handling exterior, statTrak
 		if (p == PickCaseCollection.CAPSULES)
 		{
-			// Capsule items always get exterior 4 and never StatTrak.
-			weaponWon.ExteriorQuality = 4;
+			// Capsule items are always Factory New and never StatTrak.
+			weaponWon.ExteriorQuality = (int)EWeaponExteriorQuality.FACTORY_NEW;
 			weaponWon.StatTrack = false;
 		}
 		else
@@ -173,10 +173,10 @@ public class Randomizer
 
 		// Slot 46 holds the won item; the other 49 slots get random fillers drawn with the same
 		// odds.
-		for (int i = 0; i < 50; i++) // fill animation with random items
+		for (int i = 0; i < OpeningController.DRAWING_WEAPONS_COUNT; i++) // fill animation with random items
 		{
 			// handling itemScroller[46] -> place where "win" items is
-			if (i == 46)
+			if (i == OpeningController.DRAWING_WEAPON_INDEX)
 			{
 				// update weaponsRenderers' array[46] - winning weapon,
 				UpdateRandSmallWeapon(ref drawingWeapons[i], weaponWon, firstKnifePointer != -1, casename);

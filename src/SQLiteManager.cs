@@ -122,7 +122,7 @@ public class SQLiteManager
 			File.Create(string.Format("{0}/{1}", Application.persistentDataPath, FileUpdatePrices)).Dispose();
 			int counter = 0;
 			foreach(var o in WeaponsOwn)
-				if (o.PointerLocal == 90 || o.GetDefinition().Type == 6)
+				if (o.PointerLocal == 90 || o.GetDefinition().Type == (int)Data.EWeaponType.KNIFE)
 				{
 					o.Price = o.GetDefinition().GetPrice(o.ExteriorQuality, o.StatTrack);
 					UpdateWeaponPrice(o, false);

@@ -113,9 +113,9 @@ public class SpritePackManager
 	public void LoadOpeningWeapons (string CaseName) {
 		OpeningWeapons.Clear ();
 		Resources.UnloadUnusedAssets ();
-		// Entries with Type 6 are left out, and images are not deduplicated, so OpeningWeapons[i]
+		// Knives are left out, and images are not deduplicated, so OpeningWeapons[i]
 		// lines up with the i-th matching weapon.
-		List<WeaponInfo> w = Data.Weapons.FindAll(delegate (WeaponInfo x) { return x.CaseName.Equals(CaseName) && x.Type != 6; });
+		List<WeaponInfo> w = Data.Weapons.FindAll(delegate (WeaponInfo x) { return x.CaseName.Equals(CaseName) && x.Type != (int)Data.EWeaponType.KNIFE; });
 
 		for (int i = 0; i < w.Count; i++)
 		{

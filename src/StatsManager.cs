@@ -107,7 +107,7 @@ public class StatsManager
         if (Stats.TotalOpenedCases >= 1000) SocialManager.Instance.UnlockAchievement("ACHIEVEMENT_ID_OPENED_CASES_1000", null);
         if (Stats.TotalOpenedCases >= 5000) SocialManager.Instance.UnlockAchievement("ACHIEVEMENT_ID_OPENED_CASES_5000", null);
         
-        if (weapon.GetDefinition().Type == 6)
+        if (weapon.GetDefinition().Type == (int)Data.EWeaponType.KNIFE)
         {
             SocialManager.Instance.UnlockAchievement("ACHIEVEMENT_ID_FOUND_FIRST_KNIFE", null);
             SocialManager.Instance.IncrementAchievement("ACHIEVEMENT_ID_FOUND_ALL_STANDARD_KNIVES", 1, null);
@@ -125,7 +125,7 @@ public class StatsManager
         {
             SocialManager.Instance.UnlockAchievement("ACHIEVEMENT_ID_FOUND_STATTRACK_WEAPON", null);
         }
-        if (weapon.GetDefinition().Type == 1 && weapon.GetDefinition().Name.Equals("AWP"))
+        if (weapon.GetDefinition().Type == (int)Data.EWeaponType.SNIPER_RIFLE && weapon.GetDefinition().Name.Equals("AWP"))
         {
             SocialManager.Instance.IncrementAchievement("ACHIEVEMENT_ID_SNIPER_FAN", 1, null);
         }
@@ -139,11 +139,11 @@ public class StatsManager
         {
             SocialManager.Instance.UnlockAchievement("ACHIEVEMENT_ID_REVOLUTION", null);
         }
-        if (weapon.GetDefinition().Type == 3 && (weapon.GetDefinition().Name.Equals("M4A4") || weapon.GetDefinition().Name.Equals("M4A1-S")))
+        if (weapon.GetDefinition().Type == (int)Data.EWeaponType.RIFLE && (weapon.GetDefinition().Name.Equals("M4A4") || weapon.GetDefinition().Name.Equals("M4A1-S")))
         {
             SocialManager.Instance.IncrementAchievement("ACHIEVEMENT_ID_M4_FAN", 1, null);
         }
-        if (weapon.GetDefinition().Type == 3 && weapon.GetDefinition().Name.Equals("AK-47"))
+        if (weapon.GetDefinition().Type == (int)Data.EWeaponType.RIFLE && weapon.GetDefinition().Name.Equals("AK-47"))
         {
             SocialManager.Instance.IncrementAchievement("ACHIEVEMENT_ID_AK_FAN", 1, null);
         }
