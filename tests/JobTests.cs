@@ -1,4 +1,4 @@
-// One test for each job of DESIGN.md, run through the project's scene as a player goes: tap the
+// One test for each of the game's jobs, run through the project's scene as a player goes: tap the
 // named objects, run frames, read the texts, the saved data and the printed sounds.
 using System;
 using System.Collections.Generic;
@@ -39,7 +39,7 @@ public partial class GameTests
     public void J02_PickCase_TabsAndItemsRow()
     {
         Tap("BtnMainOpening");
-        // Job 3's refusal, while no case is chosen yet: opening plays the invalid sound.
+        // The opening's refusal, while no case is chosen yet: opening plays the invalid sound.
         int mark = Mark();
         Tap("btnOpenCaseOpening");
         Assert.Contains("[sound] Invalid", Since(mark));
