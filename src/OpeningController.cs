@@ -564,8 +564,8 @@ public class OpeningController : PageController
         }
         else
         {
-            GOSelectKey.transform.FindChild("Name").GetComponent<TextMesh>().text = currentKeyImg != null ? "Choosen Key\n" + Data.Cases.Find(c => c.CaseImg.Equals(ChosenCase)).ViewName.Replace('\n', ' ') : "Collection of\n" + Data.Cases.Find(c => c.CaseImg.Equals(ChosenCase)).ViewName.Replace('\n', ' ');
-            GOSelectCase.transform.FindChild("Name").GetComponent<TextMesh>().text = "Choosen Case\n" + Data.Cases.Find(c => c.CaseImg.Equals(ChosenCase)).ViewName.Replace('\n', ' ');
+            GOSelectKey.transform.FindChild("Name").GetComponent<TextMesh>().text = currentKeyImg != null ? "Choosen Key\n" + currentCase.ViewName.Replace('\n', ' ') : "Collection of\n" + currentCase.ViewName.Replace('\n', ' ');
+            GOSelectCase.transform.FindChild("Name").GetComponent<TextMesh>().text = "Choosen Case\n" + currentCase.ViewName.Replace('\n', ' ');
         }
 
         // Only CASES show both prices. CAPSULES show only the case price, and other kinds
